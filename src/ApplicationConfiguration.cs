@@ -1,0 +1,17 @@
+/*
+ * Sets process-wide Windows Forms rendering and DPI options; call it once, before any window is
+ * created.
+ */
+using System.Windows.Forms;
+
+namespace BeldeNor;
+
+internal static class ApplicationConfiguration
+{
+    public static void Initialize()
+    {
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        Application.SetHighDpiMode(HighDpiMode.SystemAware);
+    }
+}
