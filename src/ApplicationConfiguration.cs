@@ -1,5 +1,5 @@
 /*
- * Sets process-wide Windows Forms rendering and DPI options; call it once, before any window is
+ * Sets process-wide Windows Forms rendering options; call it once, before any window is
  * created.
  */
 using System.Windows.Forms;
@@ -12,6 +12,5 @@ internal static class ApplicationConfiguration
     {
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.SetHighDpiMode(HighDpiMode.SystemAware);
     }
 }

@@ -80,7 +80,12 @@ public class DravoroApiClientFactory : IDravoroApiClientFactory
 		}
 		else
 		{
-			throw new InvalidOperationException($"Login failed. Status Code: {result?.StatusCode} Content: {result?.Error?.Content}");
+			throw new InvalidOperationException($"Login failed. Status Code: {result?.StatusCode} Content: {(result?.Error as Refit.ApiException)?.Content}");
 		}
 	}
+}
+
+public interface IDravoroApiClientFactory
+{
+	Task<DravoRoApiClient> CreateApiClient(string clientId, string clientSecret, bool enableTokenCache);
 }

@@ -19,3 +19,10 @@ public class DravoroApiConfiguration
 	public string? ClientSecret { get; set; }
 	public int ExportIntervalInSeconds { get; set; } = 30;
 }
+
+public enum DravoroEnvironment
+{
+	Prod,
+	Test,
+	Demo
+}

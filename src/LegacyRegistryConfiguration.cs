@@ -402,3 +402,10 @@ public class LegacyRegistryConfiguration
         }
     }
 }
+
+public enum AccountingSystem
+{
+    Pohoda,
+    Mrp,
+    Duel
+}

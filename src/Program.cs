@@ -9,7 +9,6 @@ using Microsoft.ApplicationInsights.Extensibility;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
-using NetDuel.Dapi.Mapi;
 using BeldeNor.Duel;
 using BeldeNor.Mrp;
 using BeldeNor.Pohoda;
@@ -61,7 +60,7 @@ static class Program
 		Application.Run(new HiddenForm());
 	}
 
-	private static IHostBuilder CreateHostBuilder()
+	internal static IHostBuilder CreateHostBuilder()
 	{
 		return Host.CreateDefaultBuilder()
 				.ConfigureServices((hostContext, services) =>

@@ -5,7 +5,6 @@
  * controller returns. The first exception marks that document failed and is rethrown, so the
  * remaining headers are skipped.
  */
-using Duel;
 using Microsoft.Extensions.Logging;
 using DravoRo.ApiClient;
 using DravoRo.ApiClient.Interfaces;

@@ -2,7 +2,6 @@
  * Holds the DUEL connection settings: the user name, password and computer name that
  * OpenDuelSession passes to LoginUser, plus the display name "DUEL".
  */
-using BeldeNor.Properties;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text.Json.Serialization;

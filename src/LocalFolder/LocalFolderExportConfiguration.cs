@@ -4,7 +4,6 @@
  * directory, which is empty by default.
  */
 using DravoRo.ApiClient.Interfaces;
-using BeldeNor.Properties;
 
 namespace BeldeNor.LocalFolder
 {

@@ -3,7 +3,6 @@
  * database, the login, and the import profile code sent with each import command.
  */
 using BeldeNor.LocalFolder;
-using BeldeNor.Properties;
 
 namespace BeldeNor.MRP
 {

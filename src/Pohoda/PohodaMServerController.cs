@@ -17,7 +17,6 @@ using Microsoft.ApplicationInsights.DataContracts;
 using Microsoft.ApplicationInsights.Extensibility;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
-using BeldeNor.Pohoda.RequestSchema;
 using FileResponse = DravoRo.ApiClient.Interfaces.FileResponse;
 
 namespace BeldeNor.Pohoda;
