@@ -34,7 +34,7 @@ public class ExportHeaderControlTests
         control.LoadControls();
 
         var valid = true;
-        var messages = MessageBoxes.Capture(() => valid = control.ValidateControls());
+        var messages = Ui.Run(() => valid = control.ValidateControls());
         Assert.False(valid);
         Assert.Equal(new[] { "Vyberte alespoň jednu účetní jednotku." }, messages);
     }

@@ -1,0 +1,69 @@
+using BeldeNor;
+using BeldeNor.LocalFolder;
+using DravoRo.ApiClient.Interfaces;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace DravoroConnector.Tests;
+
+public class SynchronizationTests
+{
+    private readonly string _target = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+
+    private static void Configure(IServiceProvider services, ExportConfigurationBase export, int interval = 0)
+    {
+        var configuration = new DravoroConnectorConfiguration { Exports = { export } };
+        configuration.ApiConfiguration = new DravoroApiConfiguration { ClientId = "connector", ClientSecret = "connector-secret", ExportIntervalInSeconds = interval };
+        services.GetRequiredService<IConfigurationRepository>().SaveConfiguration(configuration);
+    }
+
+    [Fact]
+    public async Task Folder_export_writes_its_units_documents_and_marks_each_one()
+    {
+        using var service = new DravoroServiceStandIn();
+        Configure(service.Services, new LocalFolderExportConfiguration
+        {
+            AccountingUnitIds = { "unit-alfa" },
+            TargetDirectory = _target,
+            FileFormat = ExportFormat.MrpXml,
+            FileNameSource = FileNameSource.FileName,
+            ExportIntoSubfolder = true,
+            SubfolderNameSource = DirectoryNameSource.SupplierIdentifier,
+            ExportOriginalDocument = true,
+            ExportAllAttachments = true
+        });
+
+        var worker = service.Services.GetRequiredService<ExportWorker>();
+        // Off the test thread, whose Windows Forms context nothing pumps.
+        await Task.Run(worker.ExportDocuments);
+
+        var folder = Path.Combine(_target, "25596641");
+        Assert.Contains("<CisloDokladu>2024001</CisloDokladu>", File.ReadAllText(Path.Combine(folder, "faktura-2024001.xml")));
+        Assert.Equal("%PDF-1.4 faktura 2024001", File.ReadAllText(Path.Combine(folder, "faktura-2024001.pdf")));
+        Assert.Equal("Dodací list k faktuře 2024001", File.ReadAllText(Path.Combine(folder, "dodaci-list.txt")));
+        Assert.Equal("Exported", (string?)service.Document("doc-1")["exportState"]);
+        Assert.StartsWith("DravoroConnector", (string?)service.Document("doc-1")["exportedByApplicationName"]);
+        // The supplier ".." would lead out of the target folder.
+        Assert.Equal("Failed", (string?)service.Document("doc-2")["exportState"]);
+        Assert.Contains("points outside", (string?)service.Document("doc-2")["failureReason"]);
+        Assert.Equal("ForExport", (string?)service.Document("doc-3")["exportState"]);
+        Assert.Contains("chyba v 1 exportech", worker.LastStatus);
+    }
+
+    [Fact]
+    public Task Token_is_reused_only_with_the_cache() => Task.Run(async () =>
+    {
+        using var service = new DravoroServiceStandIn();
+        var factory = service.Services.GetRequiredService<IDravoroApiClientFactory>();
+
+        await factory.CreateApiClient("connector", "connector-secret", true);
+        var client = await factory.CreateApiClient("connector", "connector-secret", true);
+        Assert.Equal("tenant-1", (await client.Tenant_GetCurrentTenantAsync()).Id);
+        Assert.Equal(1, (int)service.State["issuedTokens"]!);
+
+        await factory.CreateApiClient("connector", "connector-secret", false);
+        Assert.Equal(2, (int)service.State["issuedTokens"]!);
+
+        var error = await Assert.ThrowsAsync<InvalidOperationException>(() => factory.CreateApiClient("connector", "wrong", false));
+        Assert.Contains("invalid_client", error.Message);
+    });
+}
