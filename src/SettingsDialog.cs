@@ -7,6 +7,7 @@
  */
 using DravoRo.ApiClient.Interfaces;
 using Microsoft.Extensions.Logging;
+using BeldeNor.Duel;
 using BeldeNor.LocalFolder;
 using BeldeNor.MRP;
 using BeldeNor.Pohoda;
@@ -22,6 +23,7 @@ namespace BeldeNor
         {
             () => new PohodaExportConfiguration(),
             () => new MrpExportConfiguration(),
+            () => new DuelExportConfiguration(),
             () => new LocalFolderExportConfiguration()
         };
 
@@ -104,6 +106,7 @@ namespace BeldeNor
             {
                 PohodaExportConfiguration pohoda => new PohodaSettingsDialog { Configuration = pohoda, TenantSettingsContext = tenantSettingsContext },
                 MrpExportConfiguration mrp => new MrpSettingsDialog { Configuration = mrp, TenantSettingsContext = tenantSettingsContext },
+                DuelExportConfiguration duel => new DuelSettingsDialog { Configuration = duel, TenantSettingsContext = tenantSettingsContext },
                 LocalFolderExportConfiguration localFolder => new LocalFolderSettingsDialog { Configuration = localFolder, TenantSettingsContext = tenantSettingsContext },
                 _ => throw new NotSupportedException($"{export.GetDisplayName()} cannot be edited.")
             };

@@ -2,8 +2,6 @@
  * Test helper: runs the Dravoro service stand-in on 127.0.0.1:5080 (the address App.config names)
  * with the seed from stubs/, and reads the state it writes.
  */
-using System.Diagnostics;
-using System.Net.Sockets;
 using System.Text.Json.Nodes;
 using BeldeNor;
 using Microsoft.Extensions.DependencyInjection;
@@ -15,35 +13,42 @@ internal sealed class DravoroServiceStandIn : IDisposable
 {
     public static readonly string RepositoryRoot = FindRepositoryRoot();
 
-    private readonly Process _process;
+    private readonly StandInProcess _process;
     private readonly string _statePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
 
     public DravoroServiceStandIn()
     {
-        _process = Process.Start(new ProcessStartInfo("dotnet",
-            $"\"{Path.Combine(RepositoryRoot, "stubs/DravoroService/bin/Debug/net10.0/DravoroService.dll")}\" --urls http://127.0.0.1:5080 " +
-            $"--seed \"{Path.Combine(RepositoryRoot, "stubs/DravoroService/seed.json")}\" --state \"{_statePath}\"")
-        { UseShellExecute = false })!;
-        var end = DateTime.Now.AddSeconds(30);
-        while (!File.Exists(_statePath) || !Listening())
-        {
-            Assert.True(DateTime.Now < end, "The Dravoro service stand-in did not start.");
-            Thread.Sleep(100);
-        }
+        _process = new StandInProcess("stubs/DravoroService/bin/Debug/net10.0/DravoroService.dll",
+            $"--urls http://127.0.0.1:5080 --seed \"{Path.Combine(RepositoryRoot, "stubs/DravoroService/seed.json")}\" --state \"{_statePath}\"", 5080);
     }
 
     /// <summary>The services of the program, as Program builds them, also set as Program.ServiceProvider.</summary>
     public IServiceProvider Services { get; } = CreateServices();
 
+    /// <summary>Saves a configuration with the seed's client, the interval and the exports.</summary>
+    public void Configure(int interval, params ExportConfigurationBase[] exports)
+    {
+        var configuration = new DravoroConnectorConfiguration { Exports = exports.ToList() };
+        configuration.ApiConfiguration = new DravoroApiConfiguration { ClientId = "connector", ClientSecret = "connector-secret", ExportIntervalInSeconds = interval };
+        Services.GetRequiredService<IConfigurationRepository>().SaveConfiguration(configuration);
+    }
+
+    /// <summary>
+    /// Runs one synchronization off the test's thread and waits for it, so every test keeps to the
+    /// one thread its Windows Forms work needs.
+    /// </summary>
+    public ExportWorker Export()
+    {
+        var worker = Services.GetRequiredService<ExportWorker>();
+        Task.Run(worker.ExportDocuments).GetAwaiter().GetResult();
+        return worker;
+    }
+
     public JsonNode State => JsonNode.Parse(File.ReadAllText(_statePath))!;
 
     public JsonNode Document(string id) => State["documents"]!.AsArray().Single(d => (string?)d!["id"] == id)!;
 
-    public void Dispose()
-    {
-        _process.Kill();
-        _process.WaitForExit();
-    }
+    public void Dispose() => _process.Dispose();
 
     private static IServiceProvider CreateServices()
     {
@@ -52,20 +57,7 @@ internal sealed class DravoroServiceStandIn : IDisposable
         return services;
     }
 
-    private static bool Listening()
-    {
-        try
-        {
-            using var client = new TcpClient("127.0.0.1", 5080);
-            return true;
-        }
-        catch (SocketException)
-        {
-            return false;
-        }
-    }
-
-    private static string FindRepositoryRoot()
+    internal static string FindRepositoryRoot()
     {
         var directory = AppDomain.CurrentDomain.BaseDirectory;
         while (!File.Exists(Path.Combine(directory, "DravoroConnector.sln")))

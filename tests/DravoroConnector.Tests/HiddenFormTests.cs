@@ -10,18 +10,12 @@ public class HiddenFormTests
 {
     private readonly string _target = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 
-    private static void Configure(IServiceProvider services, ExportConfigurationBase export, int interval)
-    {
-        var configuration = new DravoroConnectorConfiguration { Exports = { export } };
-        configuration.ApiConfiguration = new DravoroApiConfiguration { ClientId = "connector", ClientSecret = "connector-secret", ExportIntervalInSeconds = interval };
-        services.GetRequiredService<IConfigurationRepository>().SaveConfiguration(configuration);
-    }
 
     [Fact]
     public void Timer_tick_exports_every_unit_for_a_migrated_export_and_shows_the_status()
     {
         using var service = new DravoroServiceStandIn();
-        Configure(service.Services, new LocalFolderExportConfiguration { TargetDirectory = _target }, 1);
+        service.Configure(1, new LocalFolderExportConfiguration { TargetDirectory = _target });
 
         using var form = new HiddenForm();
         form.Show();
@@ -29,8 +23,8 @@ public class HiddenFormTests
         Ui.WaitFor(() => notifyIcon.Text.Contains("zpracováno"));
 
         Assert.Equal("Dravoro Connector - Synchronizace", notifyIcon.Text.Substring(0, 33));
-        Assert.Contains("zpracováno 3 dokumentů", notifyIcon.Text);
-        Assert.All(new[] { "doc-1", "doc-2", "doc-3" }, id => Assert.True(File.Exists(Path.Combine(_target, id + ".xml"))));
+        Assert.Contains("zpracováno 5 dokumentů", notifyIcon.Text);
+        Assert.All(new[] { "doc-1", "doc-2", "doc-3", "doc-4", "doc-5" }, id => Assert.True(File.Exists(Path.Combine(_target, id + ".xml"))));
         Assert.Equal("Exported", (string?)service.Document("doc-3")["exportState"]);
     }
 
@@ -38,7 +32,7 @@ public class HiddenFormTests
     public void Settings_check_the_credentials_and_save_the_exports_and_interval()
     {
         using var service = new DravoroServiceStandIn();
-        Configure(service.Services, new PohodaExportConfiguration(), 0);
+        service.Configure(0, new PohodaExportConfiguration());
         using var form = new HiddenForm();
         form.Show();
 
@@ -58,7 +52,7 @@ public class HiddenFormTests
                 Ui.Control<TextBox>(dialog, "txtClientSecret").Text = "connector-secret";
                 Ui.Control<ListBox>(dialog, "lstExports").SelectedIndex = 0;
                 Ui.Control<Button>(dialog, "btnRemoveExport").PerformClick();
-                Ui.Control<ComboBox>(dialog, "cboExportType").SelectedIndex = 2;
+                Ui.Control<ComboBox>(dialog, "cboExportType").SelectedIndex = 3;
                 Ui.Control<Button>(dialog, "btnAddExport").PerformClick();
                 step = 2;
             }

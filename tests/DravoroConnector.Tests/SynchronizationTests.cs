@@ -9,18 +9,12 @@ public class SynchronizationTests
 {
     private readonly string _target = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 
-    private static void Configure(IServiceProvider services, ExportConfigurationBase export, int interval = 0)
-    {
-        var configuration = new DravoroConnectorConfiguration { Exports = { export } };
-        configuration.ApiConfiguration = new DravoroApiConfiguration { ClientId = "connector", ClientSecret = "connector-secret", ExportIntervalInSeconds = interval };
-        services.GetRequiredService<IConfigurationRepository>().SaveConfiguration(configuration);
-    }
 
     [Fact]
-    public async Task Folder_export_writes_its_units_documents_and_marks_each_one()
+    public void Folder_export_writes_its_units_documents_and_marks_each_one()
     {
         using var service = new DravoroServiceStandIn();
-        Configure(service.Services, new LocalFolderExportConfiguration
+        service.Configure(0, new LocalFolderExportConfiguration
         {
             AccountingUnitIds = { "unit-alfa" },
             TargetDirectory = _target,
@@ -32,9 +26,7 @@ public class SynchronizationTests
             ExportAllAttachments = true
         });
 
-        var worker = service.Services.GetRequiredService<ExportWorker>();
-        // Off the test thread, whose Windows Forms context nothing pumps.
-        await Task.Run(worker.ExportDocuments);
+        var worker = service.Export();
 
         var folder = Path.Combine(_target, "25596641");
         Assert.Contains("<CisloDokladu>2024001</CisloDokladu>", File.ReadAllText(Path.Combine(folder, "faktura-2024001.xml")));
@@ -46,11 +38,13 @@ public class SynchronizationTests
         Assert.Equal("Failed", (string?)service.Document("doc-2")["exportState"]);
         Assert.Contains("points outside", (string?)service.Document("doc-2")["failureReason"]);
         Assert.Equal("ForExport", (string?)service.Document("doc-3")["exportState"]);
+        // The failure ends the export, so the unit's next document waits for the next run.
+        Assert.Equal("ForExport", (string?)service.Document("doc-4")["exportState"]);
         Assert.Contains("chyba v 1 exportech", worker.LastStatus);
     }
 
     [Fact]
-    public Task Token_is_reused_only_with_the_cache() => Task.Run(async () =>
+    public void Token_is_reused_only_with_the_cache() => Task.Run(async () =>
     {
         using var service = new DravoroServiceStandIn();
         var factory = service.Services.GetRequiredService<IDravoroApiClientFactory>();
@@ -65,5 +59,5 @@ public class SynchronizationTests
 
         var error = await Assert.ThrowsAsync<InvalidOperationException>(() => factory.CreateApiClient("connector", "wrong", false));
         Assert.Contains("invalid_client", error.Message);
-    });
+    }).GetAwaiter().GetResult();
 }

@@ -1,6 +1,7 @@
 /*
  * Test helper: runs an action on the test's thread while a timer hands each open form to a
- * handler and closes every message box, answering it and collecting its text.
+ * handler and closes every message box, answering it and collecting its text; then, when asked,
+ * keeps the loop going until the collected texts satisfy a condition.
  */
 using System.Reflection;
 
@@ -10,7 +11,7 @@ namespace DravoroConnector.Tests;
 
 internal static class Ui
 {
-    public static List<string> Run(Action action, Action<Form, List<string>>? handleForm = null, DialogResult answer = DialogResult.Yes)
+    public static List<string> Run(Action action, Action<Form, List<string>>? handleForm = null, Func<List<string>, bool>? until = null, DialogResult answer = DialogResult.Yes)
     {
         var messages = new List<string>();
         var handling = false;
@@ -37,6 +38,10 @@ internal static class Ui
         };
         timer.Start();
         action();
+        if (until != null)
+        {
+            WaitFor(() => until(messages), 300);
+        }
         return messages;
     }
 
