@@ -107,6 +107,30 @@ public class PohodaTests
         Assert.StartsWith("Nelze se připojit k SQL serveru: System.Data.SqlClient.SqlException", messages[1]);
     }
 
+    [Theory]
+    [InlineData("<rsp:responsePack xmlns:rsp=\"http://www.stormware.cz/schema/version_2/response.xsd\" state=\"error\"/>", "Pohoda API returned OK status code but state is error.")]
+    [InlineData("<rsp:responsePack xmlns:rsp=\"http://www.stormware.cz/schema/version_2/response.xsd\" state=\"ok\"><rsp:responsePackItem state=\"error\"/></rsp:responsePack>", "Pohoda API returned status error.")]
+    [InlineData("<rsp:responsePack xmlns:rsp=\"http://www.stormware.cz/schema/version_2/response.xsd\" xmlns:rdc=\"http://www.stormware.cz/schema/version_2/documentresponse.xsd\" state=\"ok\"><rsp:responsePackItem state=\"ok\"><rdc:detail><rdc:state>warning</rdc:state><rdc:note>Pozor</rdc:note></rdc:detail></rsp:responsePackItem></rsp:responsePack>", "Pohoda API returned OK success code but there is no document number in the response.")]
+    public void Export_refuses_a_response_without_an_imported_number(string response, string error)
+    {
+        var listener = new HttpListener();
+        listener.Prefixes.Add("http://127.0.0.1:44409/");
+        listener.Start();
+        listener.GetContextAsync().ContinueWith(t =>
+        {
+            var bytes = Encoding.UTF8.GetBytes(response);
+            t.Result.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            t.Result.Response.Close();
+        });
+        var controller = Program.CreateHostBuilder().Build().Services.GetRequiredService<IPohodaMServerController>();
+        var invoice = new FileResponse(200, new Dictionary<string, IEnumerable<string>>(), new MemoryStream(Encoding.UTF8.GetBytes("<dataPack/>")));
+
+        var exception = Assert.Throws<InvalidOperationException>(() => Task.Run(() => controller.ExportDocument(invoice, new Uri("http://127.0.0.1:44409/"), Export())).GetAwaiter().GetResult());
+        listener.Close();
+
+        Assert.Equal(error, exception.Message);
+    }
+
     [Fact]
     public void Code_lists_synchronize_from_the_dialog_and_update_on_the_second_run()
     {
