@@ -2,7 +2,8 @@
  * Builds API clients that send a bearer token obtained through the OAuth client-credentials grant
  * from the identity server. CreateApiClient awaits Login, then sets that token as a default
  * Authorization header on a new HttpClient aimed at the environment's API URL. Because the factory
- * is registered as a singleton, every caller shares its token cache.
+ * is registered as a singleton, every caller shares its token cache, which serves only the client
+ * id that obtained the token.
  */
 using System;
 using System.Collections.Generic;
@@ -24,6 +25,7 @@ public class DravoroApiClientFactory : IDravoroApiClientFactory
 	/// Set only when caching is enabled and a login succeeds; it holds an absolute UTC expiry time.
 	/// </summary>
 	private DateTime _accessTokenExpiresIn;
+	private string? _accessTokenClientId;
 
 	public DravoroApiClientFactory(IEnvironmentConfiguration environmentConfiguration)
 	{
@@ -48,9 +50,9 @@ public class DravoroApiClientFactory : IDravoroApiClientFactory
 	{
 		var idServerApi = Refit.RestService.For<IAuthenticationService>(_environmentConfiguration.IdentityServerUrl);
 
-		// All three conditions must hold for the cached token to be reused. A call with caching
+		// All four conditions must hold for the cached token to be reused. A call with caching
 		// disabled always requests a new token and leaves any cached token unchanged.
-		if (enableTokenCache && !string.IsNullOrEmpty(_accessToken) && !TokenHelper.IsEmptyOrInvalid(_accessTokenExpiresIn))
+		if (enableTokenCache && !string.IsNullOrEmpty(_accessToken) && _accessTokenClientId == clientId && !TokenHelper.IsEmptyOrInvalid(_accessTokenExpiresIn))
 		{
 			// Reuse saved token during 'cache period'
 			// -> this Makes sense in cases when token lives longer than actual export (e.g. 5 min).
@@ -72,6 +74,7 @@ public class DravoroApiClientFactory : IDravoroApiClientFactory
 			if (enableTokenCache)
 			{
 				_accessToken = result.Content.AccessToken;
+				_accessTokenClientId = clientId;
 				// For example, ExpiresIn 3600 received at 10:00 UTC stores 11:00 UTC.
 				_accessTokenExpiresIn = DateTime.UtcNow.AddSeconds(result.Content.ExpiresIn);
 			}

@@ -76,7 +76,7 @@ public partial class HiddenForm : Form
         // Show the settings dialog
         var currentConfiguration = _configurationRepository!.LoadConfiguration();
 
-        var settingsDialog = new SettingsDialog
+        using var settingsDialog = new SettingsDialog
         {
             Configuration = currentConfiguration,
             ApiClientFactory = Program.ServiceProvider.GetService<IDravoroApiClientFactory>() ??

@@ -1,5 +1,6 @@
 /*
- * Treats an expiry time as invalid from 30 seconds before it, measured against UTC.
+ * Treats an expiry time as invalid from 30 seconds before it, measured against UTC; an empty
+ * (default) time is invalid too.
  */
 using System;
 
@@ -9,7 +10,7 @@ namespace BeldeNor.API
     {
         public static bool IsEmptyOrInvalid(DateTime expiresIn)
         {
-            return expiresIn.AddSeconds(-30) < DateTime.UtcNow;
+            return expiresIn < DateTime.UtcNow.AddSeconds(30);
         }
     }
 }

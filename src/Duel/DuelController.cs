@@ -50,25 +50,33 @@ namespace BeldeNor.Duel
             var documentModel = (DuelConnectorDocumentModel)serializer.Deserialize(document.Stream)!;
 
             var duelSession = OpenDuelSession(exportConfiguration);
-            var firmId = firmaId.ToString("B");
-            if (!((IDuelSession)duelSession).User.OpenFirm(firmId))
+            try
             {
-                throw new InvalidOperationException($"Failed to open firma with id '{firmId}'.");
-            }
+                var firmId = firmaId.ToString("B");
+                if (!((IDuelSession)duelSession).User.OpenFirm(firmId))
+                {
+                    throw new InvalidOperationException($"Failed to open firma with id '{firmId}'.");
+                }
 
-            // Fakturace is checked first, so a model carrying both sections only writes the
-            // invoice.
-            if (documentModel.Fakturace != null)
+                // Fakturace is checked first, so a model carrying both sections only writes the
+                // invoice.
+                if (documentModel.Fakturace != null)
+                {
+                    return SaveFakturace(documentModel.Fakturace, duelSession);
+                }
+
+                if (documentModel.ZavazkyPohledavky != null)
+                {
+                    return SaveZavazkyPohledavky(documentModel.ZavazkyPohledavky, duelSession, documentId);
+                }
+
+                throw new NotSupportedException("Unsupported document type");
+            }
+            finally
             {
-                return SaveFakturace(documentModel.Fakturace, duelSession);
+                // The session is deactivated whether the save succeeds or throws.
+                ((IDuelSession)duelSession).Active = false;
             }
-
-            if (documentModel.ZavazkyPohledavky != null)
-            {
-                return SaveZavazkyPohledavky(documentModel.ZavazkyPohledavky, duelSession, documentId);
-            }
-
-            throw new NotSupportedException("Unsupported document type");
         }
 
         /// <summary>
@@ -253,7 +261,8 @@ namespace BeldeNor.Duel
                 documentNumber = $"{masterTable.Properties.ByName("Doklad.ZKRATKA")?.AsString}{masterTable.Properties.ByName("DOKLAD_CISLO")?.AsInteger}/{masterTable.Properties.ByName("DOKLAD_POSTFIX")?.AsInteger}";
             }
 
-            if (string.IsNullOrEmpty(documentNumber))
+            // All three parts missing leave only the slash.
+            if (string.IsNullOrEmpty(documentNumber) || documentNumber == "/")
             {
                 _logger.LogWarning("Cannot obtain document number in Duel for document " + documentId + ".");
                 documentNumber = string.Empty;
@@ -303,71 +312,79 @@ namespace BeldeNor.Duel
             var duelSession = OpenDuelSession(exportConfiguration);
             var enums = new List<AccountingSystemEnum>();
 
-            foreach (var accountingUnit in selectedAccountingUnits)
+            try
             {
-                if (string.IsNullOrEmpty(accountingUnit.ExternalId) || !Guid.TryParse(accountingUnit.ExternalId, out var externalId))
+                foreach (var accountingUnit in selectedAccountingUnits)
                 {
-                    throw new InvalidOperationException($"The accounting unit {accountingUnit.Name} (ICO={accountingUnit.CustomerId}) has invalid external id '{accountingUnit.ExternalId}', expecting a Guid.");
+                    if (string.IsNullOrEmpty(accountingUnit.ExternalId) || !Guid.TryParse(accountingUnit.ExternalId, out var externalId))
+                    {
+                        throw new InvalidOperationException($"The accounting unit {accountingUnit.Name} (ICO={accountingUnit.CustomerId}) has invalid external id '{accountingUnit.ExternalId}', expecting a Guid.");
+                    }
+
+                    // Firms are opened one after another on the same session, so each LoadDuelEnum
+                    // call below reads from the firm opened just before it.
+                    var firmId = externalId.ToString("B");
+                    if (!((IDuelSession)duelSession).User.OpenFirm(firmId))
+                    {
+                        throw new InvalidOperationException($"Failed to open firma with id '{firmId}'.");
+                    }
+
+                    // Four code lists are requested per unit, and each yields at most one
+                    // AccountingSystemEnum, so a unit adds zero to four entries. The same Id appears
+                    // once per unit; entries are told apart by AccountingUnitId.
+                    LoadDuelEnum(duelSession, enums, accountingUnit, "DuelBase.DuelBusinessDoklad", "Doklad", ExportMapping.NumberSeries, new FieldDefinition()
+                    {
+                        FieldName = "doklad",
+                        DetailGroupId = "invoice_type",
+                        DocumentType = "czech_invoice",
+                        Caption = new Dictionary<WebLanguage, string>()
+                        {
+                            [WebLanguage.Czech] = "Doklad",
+                            [WebLanguage.English] = "Number series"
+                        }
+                    });
+                    LoadDuelEnum(duelSession, enums, accountingUnit, "DuelBase.DuelBusinessDruhUctovani", "Druh účtování", ExportMapping.AccountCode, new FieldDefinition()
+                    {
+                        FieldName = "druh_uctovani",
+                        DetailGroupId = "invoice_type",
+                        DocumentType = "czech_invoice",
+                        Caption = new Dictionary<WebLanguage, string>()
+                        {
+                            [WebLanguage.Czech] = "Druh účtování",
+                            [WebLanguage.English] = "Account code"
+                        }
+                    });
+                    LoadDuelEnum(duelSession, enums, accountingUnit, "DuelBase.DuelBusinessSkupinaDPH", "Skupina DPH", ExportMapping.BreakdownOfVat, new FieldDefinition()
+                    {
+                        FieldName = "skupina_dph",
+                        DetailGroupId = "invoice_type",
+                        DocumentType = "czech_invoice",
+                        Caption = new Dictionary<WebLanguage, string>()
+                        {
+                            [WebLanguage.Czech] = "Skupina DPH",
+                            [WebLanguage.English] = "VAT breakdown"
+                        }
+                    });
+                    LoadDuelEnum(duelSession, enums, accountingUnit, "DuelBase.DuelBusinessStredisko", "Středisko", ExportMapping.Centre, new FieldDefinition()
+                    {
+                        FieldName = "stredisko",
+                        DetailGroupId = "invoice_type",
+                        DocumentType = "czech_invoice",
+                        Caption = new Dictionary<WebLanguage, string>()
+                        {
+                            [WebLanguage.Czech] = "Středisko",
+                            [WebLanguage.English] = "Centre"
+                        }
+                    });
                 }
 
-                // Firms are opened one after another on the same session, so each LoadDuelEnum
-                // call below reads from the firm opened just before it.
-                var firmId = externalId.ToString("B");
-                if (!((IDuelSession)duelSession).User.OpenFirm(firmId))
-                {
-                    throw new InvalidOperationException($"Failed to open firma with id '{firmId}'.");
-                }
-
-                // Four code lists are requested per unit, and each yields at most one
-                // AccountingSystemEnum, so a unit adds zero to four entries. The same Id appears
-                // once per unit; entries are told apart by AccountingUnitId.
-                LoadDuelEnum(duelSession, enums, accountingUnit, "DuelBase.DuelBusinessDoklad", "Doklad", ExportMapping.NumberSeries, new FieldDefinition()
-                {
-                    FieldName = "doklad",
-                    DetailGroupId = "invoice_type",
-                    DocumentType = "czech_invoice",
-                    Caption = new Dictionary<WebLanguage, string>()
-                    {
-                        [WebLanguage.Czech] = "Doklad",
-                        [WebLanguage.English] = "Number series"
-                    }
-                });
-                LoadDuelEnum(duelSession, enums, accountingUnit, "DuelBase.DuelBusinessDruhUctovani", "Druh účtování", ExportMapping.AccountCode, new FieldDefinition()
-                {
-                    FieldName = "druh_uctovani",
-                    DetailGroupId = "invoice_type",
-                    DocumentType = "czech_invoice",
-                    Caption = new Dictionary<WebLanguage, string>()
-                    {
-                        [WebLanguage.Czech] = "Druh účtování",
-                        [WebLanguage.English] = "Account code"
-                    }
-                });
-                LoadDuelEnum(duelSession, enums, accountingUnit, "DuelBase.DuelBusinessSkupinaDPH", "Skupina DPH", ExportMapping.BreakdownOfVat, new FieldDefinition()
-                {
-                    FieldName = "skupina_dph",
-                    DetailGroupId = "invoice_type",
-                    DocumentType = "czech_invoice",
-                    Caption = new Dictionary<WebLanguage, string>()
-                    {
-                        [WebLanguage.Czech] = "Skupina DPH",
-                        [WebLanguage.English] = "VAT breakdown"
-                    }
-                });
-                LoadDuelEnum(duelSession, enums, accountingUnit, "DuelBase.DuelBusinessStredisko", "Středisko", ExportMapping.Centre, new FieldDefinition()
-                {
-                    FieldName = "stredisko",
-                    DetailGroupId = "invoice_type",
-                    DocumentType = "czech_invoice",
-                    Caption = new Dictionary<WebLanguage, string>()
-                    {
-                        [WebLanguage.Czech] = "Středisko",
-                        [WebLanguage.English] = "Centre"
-                    }
-                });
+                return Task.FromResult(enums);
             }
-
-            return Task.FromResult(enums);
+            finally
+            {
+                // The session is deactivated also when a unit fails.
+                ((IDuelSession)duelSession).Active = false;
+            }
         }
 
         /// <summary>

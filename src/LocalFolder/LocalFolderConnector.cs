@@ -57,13 +57,15 @@ namespace BeldeNor.LocalFolder
                     {
                         // Attachments can only be named by DocumentId or FileName. The supplier
                         // and billed-to choices throw here, which fails the document after its
-                        // export file has already been written.
+                        // export file has already been written. By DocumentId, each attachment
+                        // adds its own AttachmentId, so it overwrites neither another attachment
+                        // nor the export file or the original.
                         foreach (var attachment in document.Attachments)
                         {
                             var attachmentResponse = await apiClient.DocumentsAttachment_DownloadAttachmentAsync(document.Id, attachment.AttachmentId);
                             var attachmentFilename = _exportConfiguration.FileNameSource switch
                             {
-                                FileNameSource.DocumentId => document.Id,
+                                FileNameSource.DocumentId => $"{document.Id}_{attachment.AttachmentId}",
                                 FileNameSource.FileName => Path.GetFileNameWithoutExtension(attachment.FileName),
                                 _ => throw new NotSupportedException($"{_exportConfiguration.FileNameSource} not supported as file name setting when using attachments.")
                             };

@@ -117,11 +117,14 @@ namespace BeldeNor.Mrp
             }
             // The argument is /C joined directly to the command file path, all inside one pair of
             // quotes, for example "/C<temp>\dravoro_command.xml".
-            var process = StartMrpProcess("\"/C" + commandFilePath + "\"", exportConfiguration);
-            // WaitForExit returns false if the process has not exited after 120 seconds, and the
-            // call then throws.
+            using var process = StartMrpProcess("\"/C" + commandFilePath + "\"", exportConfiguration);
+            // WaitForExit returns false if the process has not exited after 120 seconds; the
+            // process is then killed, so it holds the temp files no longer, and the call throws.
             if (!process.WaitForExit(WaitForExitIntervalInMs))
+            {
+                process.Kill();
                 throw new InvalidOperationException($"The {MrpExecutable} process failed to complete in {WaitForExitIntervalInMs}ms.");
+            }
 
             if (!File.Exists(resultsFilePath))
             {

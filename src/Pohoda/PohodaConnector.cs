@@ -94,8 +94,8 @@ public class PohodaConnector : IConnector
     /// <summary>
     /// Starts the instance's server, awaits WaitForHttpServer on the returned URI and then saves
     /// the documents in download order. The finally block stops the server even when starting or
-    /// waiting fails, but errors from those two steps are not caught here and propagate to the
-    /// caller.
+    /// waiting fails; an error from those two steps marks every document of the group failed, so
+    /// the caller goes on with the next group.
     /// </summary>
     private async Task ExportDocuments(DravoRoApiClient apiClient, MServerInstance mServer, List<Tuple<ApiExportedDocumentId, FileResponse>> documents)
     {
@@ -133,13 +133,20 @@ public class PohodaConnector : IConnector
 
                     if (this._exportConfiguration.ImportDocuments)
                     {
-                        await this.ImportDocument(apiClient, document.Item1.DocumentId, pohodaDocumentNumber, mServer.Company.ICO);
+                        await this.ImportDocument(apiClient, document.Item1.DocumentId, pohodaDocumentNumber, mServer.Company.ICO, mServer.Company.Year);
                     }
                 }
                 catch (Exception ex)
                 {
                     await this.MarkDocumentFailure(apiClient, ex, document.Item1.DocumentId);
                 }
+            }
+        }
+        catch (Exception ex)
+        {
+            foreach (var document in documents)
+            {
+                await this.MarkDocumentFailure(apiClient, ex, document.Item1.DocumentId);
             }
         }
         finally
@@ -176,13 +183,14 @@ public class PohodaConnector : IConnector
     }
 
     /// <summary>
-    /// Files the original of an exported invoice. It finds the company database whose HttpServer
-    /// entry contains the ICO, reads the documents folder from its settings blob, looks up the
-    /// invoice's type, id and number series, and maps the type to an agenda and a folder. It then
-    /// registers the folder in DocDirs if needed and writes the downloaded file there. Any lookup
-    /// that finds nothing throws, and the caller turns that into a document failure.
+    /// Files the original of an exported invoice. It finds the HttpServer entry of the company
+    /// database of this ICO and year, the one exported to, reads the documents folder from its
+    /// settings blob, looks up the invoice's type, id and number series, and maps the type to an
+    /// agenda and a folder. It then registers the folder in DocDirs if needed and writes the
+    /// downloaded file there. Any lookup that finds nothing throws, and the caller turns that into
+    /// a document failure.
     /// </summary>
-    private async Task ImportDocument(DravoRoApiClient apiClient, string dravoroDocumentId, string pohodaDocumentCislo, string ico)
+    private async Task ImportDocument(DravoRoApiClient apiClient, string dravoroDocumentId, string pohodaDocumentCislo, string ico, string year)
     {
         // získat informace o dokumentu
         var document = await apiClient.DocumentSingle_GetDocumentAsync(dravoroDocumentId, false, false, string.Empty);
@@ -195,12 +203,12 @@ public class PohodaConnector : IConnector
 
         // získat informace o agendě
         var agenda = await this.ExecuteScalar<string>(
-            "SELECT TOP 1 Firma FROM [dbo].[HttpServer] WHERE Firma LIKE '%' + @ico + '%'",
+            "SELECT TOP 1 Firma FROM [dbo].[HttpServer] WHERE Firma = @firma",
             $"{this._exportConfiguration.SqlDatabaseName}_sys",
-            new SqlParameter("@ico", ico ?? string.Empty));
-        // The lookup ran in the configured database name plus a _sys suffix, and the LIKE matches
-        // the ICO anywhere in Firma. The Firma value found is used as the database name for all
-        // later queries.
+            new SqlParameter("@firma", $"{this._exportConfiguration.SqlDatabaseName}_{ico}_{year}"));
+        // The lookup ran in the configured database name plus a _sys suffix, for the database
+        // named by that name, the ICO and the year, for example StwPh_12345678_2024. The Firma
+        // value found is used as the database name for all later queries.
         if (string.IsNullOrEmpty(agenda))
         {
             throw new InvalidOperationException($"Cannot find mServer with ICO {ico}");

@@ -99,11 +99,12 @@ public class PohodaMServerController: IPohodaMServerController, IEnumProvider
         _logger.LogDebug("Executing list:xml");
         // Returns without waiting; the exit is awaited below so that the file can be checked only
         // after the command finishes.
-        var process = StartPohodaProcess($"/http list:xml \"{fileName}\"", exportConfiguration);
+        using var process = StartPohodaProcess($"/http list:xml \"{fileName}\"", exportConfiguration);
 
-        // A timeout throws, but the launched process is left running.
+        // A timeout kills the launched process and throws.
         if (!process.WaitForExit(WaitForExitIntervalInMs))
         {
+            process.Kill();
             throw new InvalidOperationException($"The list process failed to complete in {WaitForExitIntervalInMs}ms.");
         }
 
@@ -178,10 +179,11 @@ public class PohodaMServerController: IPohodaMServerController, IEnumProvider
     {
         _logger.LogDebug("Stopping mServer " + mServer.Name);
         // Unlike StartServer, the stop command is awaited before the fixed shutdown pause.
-        var process = StartPohodaProcess($"/http stop \"{mServer.Name}\" /f", exportConfiguration);
+        using var process = StartPohodaProcess($"/http stop \"{mServer.Name}\" /f", exportConfiguration);
 
         if (!process.WaitForExit(WaitForExitIntervalInMs))
         {
+            process.Kill();
             throw new InvalidOperationException($"The stop process of mServer {mServer.Name} failed to complete in {WaitForExitIntervalInMs}ms.");
         }
 
@@ -195,7 +197,7 @@ public class PohodaMServerController: IPohodaMServerController, IEnumProvider
     /// </summary>
     public async Task WaitForHttpServer(Uri serverUri)
     {
-        var httpClient = new HttpClient();
+        using var httpClient = new HttpClient();
         httpClient.BaseAddress = serverUri;
         httpClient.Timeout = TimeSpan.FromSeconds(10);
 
@@ -209,7 +211,7 @@ public class PohodaMServerController: IPohodaMServerController, IEnumProvider
                 _logger.LogDebug($"Calling GET {httpClient.BaseAddress}status endpoint.");
                 // The leading slash resolves against the host root, ignoring any path in
                 // serverUri.
-                var statusResponse = await httpClient.GetAsync("/status");
+                using var statusResponse = await httpClient.GetAsync("/status");
                 // Non-success codes throw here and are handled by the catch block as not ready,
                 // the same as connection errors.
                 statusResponse.EnsureSuccessStatusCode();
@@ -339,8 +341,9 @@ public class PohodaMServerController: IPohodaMServerController, IEnumProvider
         // in the custom STW-Authorization header on every request.
         var credentials = System.Text.Encoding.UTF8.GetBytes(exportConfiguration.PohodaUsername + ":" + exportConfiguration.PohodaPassword);
 
-        // A new client is created per call, so headers set here never carry over to other calls.
-        var httpClient = new HttpClient();
+        // A new client is created per call and disposed with it, so headers set here never carry
+        // over to other calls.
+        using var httpClient = new HttpClient();
         httpClient.BaseAddress = serverUri;
         httpClient.DefaultRequestHeaders.Add("STW-Authorization", "Basic " + Convert.ToBase64String(credentials));
         if (duplicateCheck)
@@ -354,7 +357,7 @@ public class PohodaMServerController: IPohodaMServerController, IEnumProvider
         body.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/xml");
 
         _logger.LogDebug($"Calling POST {httpClient.BaseAddress}xml endpoint");
-        var response = await httpClient.PostAsync("xml", body);
+        using var response = await httpClient.PostAsync("xml", body);
 
         var responseBodyBytes = await response.Content!.ReadAsByteArrayAsync();
         // The body is always decoded with code page 1250, whatever charset the response declares.
@@ -492,10 +495,10 @@ public class PohodaMServerController: IPohodaMServerController, IEnumProvider
     
     private async Task GetEnumsFromMServerAsync(List<AccountingSystemEnum> enums, PohodaExportConfiguration exportConfiguration, MServerInstance mServer, DravoRo.ApiClient.Interfaces.ApiAccountingUnit accountingUnit)
     {
-        // StartServer is called outside the try block, so if it throws, StopServer is not called.
-        var serverUri = StartServer(mServer, exportConfiguration);
         try
         {
+            // StartServer is called inside the try block, so if it throws, StopServer still runs.
+            var serverUri = StartServer(mServer, exportConfiguration);
             var ico = mServer.Company.ICO;
 
             // Each request names the company ID so the server answers for the right unit's data.
@@ -594,8 +597,8 @@ public class PohodaMServerController: IPohodaMServerController, IEnumProvider
         }
         finally
         {
-            // Runs even when a request or parse fails, so a started instance is always stopped
-            // once StartServer has returned.
+            // Runs even when starting, a request or a parse fails, so a launched instance is
+            // always stopped.
             StopServer(mServer, exportConfiguration);
         }
     }

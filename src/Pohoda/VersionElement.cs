@@ -29,10 +29,11 @@ public class VersionElement
                     NumberDecimalSeparator = ".",
                 });
 
-        // Text that does not parse leaves the previous version in place.
+        // Text that does not parse leaves the previous version in place. The dot is read as the
+        // decimal separator whatever the machine's culture.
         set
         {
-            if (double.TryParse(value, out var num))
+            if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out var num))
             {
                 this.Version = num;
             }

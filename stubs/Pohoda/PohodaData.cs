@@ -33,7 +33,8 @@ public static class Agenda
     {
         using (var system = Open(Path.Combine(dataDirectory, data.SystemDatabase + ".sqlite")))
         {
-            Scalar(system, "CREATE TABLE IF NOT EXISTS HttpServer (Firma TEXT PRIMARY KEY)");
+            // Kept in key order, as SQL Server keeps a table by its clustered primary key.
+            Scalar(system, "CREATE TABLE IF NOT EXISTS HttpServer (Firma TEXT PRIMARY KEY) WITHOUT ROWID");
             foreach (var instance in data.Instances)
             {
                 Scalar(system, "INSERT OR IGNORE INTO HttpServer (Firma) VALUES ($firma)", ("$firma", instance.Database));

@@ -46,6 +46,24 @@ public class PohodaTests
     }
 
     [Fact]
+    public void A_group_whose_mServer_does_not_start_fails_and_the_next_group_still_exports()
+    {
+        using var service = new DravoroServiceStandIn();
+        var export = Export();
+        export.AccountingUnitIds = new() { "unit-alfa", "unit-gama" };
+        service.Configure(0, export);
+        // Another program holds the port of Alfa's mServer.
+        var portHolder = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 44401);
+        portHolder.Start();
+
+        service.Export();
+        portHolder.Stop();
+
+        Assert.Equal("The mServer Alfa 2024 did not reach running status.", (string?)service.Document("doc-1")["failureReason"]);
+        Assert.Equal("PF240001", (string?)service.Document("doc-5")["accountingDocumentNumber"]);
+    }
+
+    [Fact]
     public void Wrong_password_fails_the_documents_with_the_servers_text()
     {
         using var service = new DravoroServiceStandIn();
@@ -73,6 +91,12 @@ public class PohodaTests
         export.SqlConnectionString = SqlConnectionString;
         export.SqlDatabaseName = "StwPh";
         service.Configure(0, export);
+        // An older year of the same company, listed before the one exported to.
+        using (var connection = new System.Data.SqlClient.SqlConnection(SqlConnectionString + ";Initial Catalog=StwPh_sys"))
+        {
+            connection.Open();
+            new System.Data.SqlClient.SqlCommand("INSERT INTO [dbo].[HttpServer] (Firma) VALUES ('StwPh_12345678_2023')", connection).ExecuteNonQuery();
+        }
 
         service.Export();
 

@@ -44,6 +44,24 @@ public class SynchronizationTests
     }
 
     [Fact]
+    public void Folder_export_by_document_id_keeps_the_original_beside_an_attachment_of_its_type()
+    {
+        using var service = new DravoroServiceStandIn();
+        service.Configure(0, new LocalFolderExportConfiguration
+        {
+            AccountingUnitIds = { "unit-alfa" },
+            TargetDirectory = _target,
+            ExportOriginalDocument = true,
+            ExportAllAttachments = true
+        });
+
+        service.Export();
+
+        Assert.Equal("%PDF-1.4 faktura 2024001", File.ReadAllText(Path.Combine(_target, "doc-1.pdf")));
+        Assert.Equal("Objednávka k faktuře 2024001", File.ReadAllText(Path.Combine(_target, "doc-1_att-2.pdf")));
+    }
+
+    [Fact]
     public void Token_is_reused_only_with_the_cache() => Task.Run(async () =>
     {
         using var service = new DravoroServiceStandIn();
@@ -53,6 +71,9 @@ public class SynchronizationTests
         var client = await factory.CreateApiClient("connector", "connector-secret", true);
         Assert.Equal("tenant-1", (await client.Tenant_GetCurrentTenantAsync()).Id);
         Assert.Equal(1, (int)service.State["issuedTokens"]!);
+        // The cached token is not another client's, and an empty expiry time counts as invalid.
+        await Assert.ThrowsAsync<InvalidOperationException>(() => factory.CreateApiClient("other", "other-secret", true));
+        Assert.True(BeldeNor.API.TokenHelper.IsEmptyOrInvalid(default));
 
         await factory.CreateApiClient("connector", "connector-secret", false);
         Assert.Equal(2, (int)service.State["issuedTokens"]!);
