@@ -11,6 +11,6 @@ namespace BeldeNor.API
     public partial interface IAuthenticationService
     {
         [Post("/api/v1/auth/token")]
-        Task<ApiResponse<AutheticationResponse>> GetToken(IDictionary<string, string> parameters);
+        Task<ApiResponse<AuthenticationResponse>> GetToken(IDictionary<string, string> parameters);
     }
 }

@@ -6,7 +6,7 @@ using System.Text.Json.Serialization;
 
 namespace BeldeNor.API
 {
-    public class AutheticationResponse
+    public class AuthenticationResponse
     {
         [JsonPropertyName("access_token")]
         public string? AccessToken { get; set; }
