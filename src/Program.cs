@@ -10,7 +10,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 using BeldeNor.Duel;
-using BeldeNor.Mrp;
+using BeldeNor.MRP;
 using BeldeNor.Pohoda;
 using Serilog;
 
@@ -99,7 +99,7 @@ static class Program
 					});
 
 					services.AddSingleton<Duel.IDuelController, Duel.DuelController>();
-					services.AddSingleton<Mrp.IMrpController, Mrp.MrpController>();
+					services.AddSingleton<MRP.IMrpController, MRP.MrpController>();
 					services.AddSingleton<Pohoda.IPohodaMServerController, Pohoda.PohodaMServerController>();
 
 					services.AddSingleton<IEnumMappingRepository, EnumMappingRepository>();

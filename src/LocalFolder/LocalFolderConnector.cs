@@ -9,7 +9,6 @@
 using Microsoft.Extensions.Logging;
 using DravoRo.ApiClient;
 using DravoRo.ApiClient.Interfaces;
-using BeldeNor.Mrp;
 using System.Net.Mime;
 using System.Reflection;
 

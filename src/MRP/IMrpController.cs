@@ -1,10 +1,9 @@
 /*
  * Imports one downloaded document into MRP K/S and returns its accounting document number.
  */
-using BeldeNor.MRP;
 using DravoRo.ApiClient.Interfaces;
 
-namespace BeldeNor.Mrp
+namespace BeldeNor.MRP
 {
     public interface IMrpController
     {

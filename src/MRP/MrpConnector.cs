@@ -9,7 +9,6 @@ using Microsoft.Extensions.Logging;
 using DravoRo.ApiClient;
 using DravoRo.ApiClient.Interfaces;
 using BeldeNor.Duel;
-using BeldeNor.Mrp;
 using System.Reflection;
 
 namespace BeldeNor.MRP

@@ -9,12 +9,11 @@
  */
 using Microsoft.Extensions.Logging;
 using BeldeNor.Duel;
-using BeldeNor.MRP;
 using System.Diagnostics;
 using System.Net.NetworkInformation;
 using System.Xml.Serialization;
 
-namespace BeldeNor.Mrp
+namespace BeldeNor.MRP
 {
     public class MrpController : IMrpController
     {
