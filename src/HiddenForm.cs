@@ -159,11 +159,11 @@ public partial class HiddenForm : Form
         {
             UpdateStatus("Probíhá synchronizace dokumentů");
 
-            var dravoroConnector = Program.ServiceProvider.GetService<ExportWorker>() ??
-                                  throw new InvalidOperationException("Cannot create ExportWorker instance.");
-            await dravoroConnector.ExportDocuments();
+            var exportWorker = Program.ServiceProvider.GetService<ExportWorker>() ??
+                              throw new InvalidOperationException("Cannot create ExportWorker instance.");
+            await exportWorker.ExportDocuments();
 
-            UpdateStatus(dravoroConnector.LastStatus);
+            UpdateStatus(exportWorker.LastStatus);
         }
         catch (Exception ex)
         {

@@ -345,19 +345,19 @@ public class LegacyRegistryConfiguration
     {
         // The key is opened writable and created when absent, so the lookup below never has a null
         // key.
-        var key2 = Registry.CurrentUser.OpenSubKey(KeyName, true);
-        key2 ??= Registry.CurrentUser.CreateSubKey(KeyName, true);
+        var newKey = Registry.CurrentUser.OpenSubKey(KeyName, true);
+        newKey ??= Registry.CurrentUser.CreateSubKey(KeyName, true);
         string? value = null;
         try
         {
             // The as cast turns a value of another registry type, such as a DWORD, into null,
             // which then leads to the older key.
-            value = key2.GetValue(key, defaultValue) as string;
+            value = newKey.GetValue(key, defaultValue) as string;
         }
         finally
         {
             // Closed in finally, so the handle is released even when GetValue throws.
-            key2.Close();
+            newKey.Close();
         }
         if (string.IsNullOrEmpty(value))
         {
@@ -389,16 +389,16 @@ public class LegacyRegistryConfiguration
     /// </summary>
     private void WriteValue(string key, string value)
     {
-        var k = Registry.CurrentUser.OpenSubKey(KeyName, true);
-        k ??= Registry.CurrentUser.CreateSubKey(KeyName, true);
+        var newKey = Registry.CurrentUser.OpenSubKey(KeyName, true);
+        newKey ??= Registry.CurrentUser.CreateSubKey(KeyName, true);
 
         try
         {
-            k.SetValue(key, value);
+            newKey.SetValue(key, value);
         }
         finally
         {
-            k.Close();
+            newKey.Close();
         }
     }
 }

@@ -535,15 +535,15 @@ public class PohodaMServerController: IPohodaMServerController, IEnumProvider
 
             enums.Add(predkontaceIssuedDravoroEnum);
 
-            var predkontaceCashRendererEnum = CreateEnum("cashPaid", accountingUnit, "Předkontace (Pokladna výdej)", 
+            var predkontaceCashDravoroEnum = CreateEnum("cashPaid", accountingUnit, "Předkontace (Pokladna výdej)", 
                 predkontaceItems, DravoRo.ApiClient.Interfaces.ExportMapping.AccountCode);
 
-            enums.Add(predkontaceCashRendererEnum);
+            enums.Add(predkontaceCashDravoroEnum);
 
-            var predkontaceCommitmentRendererEnum = CreateEnum("commitment", accountingUnit, "Předkontace (Ostatní závazky)", 
+            var predkontaceCommitmentDravoroEnum = CreateEnum("commitment", accountingUnit, "Předkontace (Ostatní závazky)", 
                 predkontaceItems, DravoRo.ApiClient.Interfaces.ExportMapping.AccountCode);
 
-            enums.Add(predkontaceCommitmentRendererEnum);
+            enums.Add(predkontaceCommitmentDravoroEnum);
 
             var cleneniDphResponse = await CallMServerDataPack(new()
             {
