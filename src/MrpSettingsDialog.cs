@@ -65,7 +65,7 @@ namespace BeldeNor
 
             // For example, "C:\MRP" gives "C:\MRP\MRPKS.exe"; the folder must hold the executable
             // directly, not in a subfolder.
-            string mrpExeFile = Path.Combine(this.txtMrpInstallationDirectory.Text, "MRPKS.exe");
+            string mrpExeFile = Path.Combine(this.txtMrpInstallationDirectory.Text, MrpController.MrpExecutable);
             if (!File.Exists(mrpExeFile))
             {
                 MessageBox.Show(this, $"Spouštěcí soubor MRPKS.exe nenalazen, očekávaná cesta je {mrpExeFile}.", "Dravoro Connector", MessageBoxButtons.OK, MessageBoxIcon.Information);

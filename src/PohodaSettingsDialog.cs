@@ -103,7 +103,7 @@ namespace BeldeNor
 
             // For example, "C:\Pohoda" becomes "C:\Pohoda\Pohoda.exe". The installation directory
             // is only accepted if this executable exists.
-            var pohodaExe = System.IO.Path.Combine(txtInstallationDirectory.Text, "Pohoda.exe");
+            var pohodaExe = System.IO.Path.Combine(txtInstallationDirectory.Text, PohodaMServerController.PohodaExecutable);
             if (!System.IO.File.Exists(pohodaExe))
             {
                 MessageBox.Show(this, "Spouštěcí soubor Pohoda.exe nenalazen, očekávaná cesta je " + pohodaExe + ".", "Dravoro Connector", MessageBoxButtons.OK, MessageBoxIcon.Information);
