@@ -53,7 +53,7 @@ namespace BeldeNor.Duel
             try
             {
                 var firmId = firmaId.ToString("B");
-                if (!((IDuelSession)duelSession).User.OpenFirm(firmId))
+                if (!duelSession.User.OpenFirm(firmId))
                 {
                     throw new InvalidOperationException($"Failed to open firma with id '{firmId}'.");
                 }
@@ -75,7 +75,7 @@ namespace BeldeNor.Duel
             finally
             {
                 // The session is deactivated whether the save succeeds or throws.
-                ((IDuelSession)duelSession).Active = false;
+                duelSession.Active = false;
             }
         }
 
@@ -102,7 +102,7 @@ namespace BeldeNor.Duel
             }
 
             var business = (IDuelBusiness)Activator.CreateInstance(Type.GetTypeFromProgID("DuelKancelar.DuelBusinessFakturace")!)!;
-            business.Session = (IDuelSession)duelSession;
+            business.Session = duelSession;
             business.Active = true;
             if (!business.Active)
             {
@@ -206,7 +206,7 @@ namespace BeldeNor.Duel
             }
 
             var business = (IDuelBusiness)Activator.CreateInstance(Type.GetTypeFromProgID("DuelUcetnictvi.DuelBusinessZavazekPohledavka")!)!;
-            business.Session = (IDuelSession)duelSession;
+            business.Session = duelSession;
             business.Active = true;
             if (!business.Active)
             {
@@ -324,7 +324,7 @@ namespace BeldeNor.Duel
                     // Firms are opened one after another on the same session, so each LoadDuelEnum
                     // call below reads from the firm opened just before it.
                     var firmId = externalId.ToString("B");
-                    if (!((IDuelSession)duelSession).User.OpenFirm(firmId))
+                    if (!duelSession.User.OpenFirm(firmId))
                     {
                         throw new InvalidOperationException($"Failed to open firma with id '{firmId}'.");
                     }
@@ -383,7 +383,7 @@ namespace BeldeNor.Duel
             finally
             {
                 // The session is deactivated also when a unit fails.
-                ((IDuelSession)duelSession).Active = false;
+                duelSession.Active = false;
             }
         }
 
@@ -398,7 +398,7 @@ namespace BeldeNor.Duel
             var business = businessType == null ? null : (IDuelBusiness?)Activator.CreateInstance(businessType);
             if (business != null)
             {
-                business.Session = (IDuelSession)duelSession;
+                business.Session = duelSession;
                 business.Active = true;
             }
 
@@ -451,7 +451,7 @@ namespace BeldeNor.Duel
         private string CreateOrLookupAddressBook(DuelSession duelSession, List<DuelConnectorProperty> addressBookProperties, List<string> addressBookDefaults, List<string> addressBookLookupFilter)
         {
             var business = (IDuelBusiness)Activator.CreateInstance(Type.GetTypeFromProgID("DuelKancelar.DuelBusinessAdresarFirem")!)!;
-            business.Session = (IDuelSession)duelSession;
+            business.Session = duelSession;
             business.Active = true;
             if (!business.Active)
             {
@@ -529,23 +529,22 @@ namespace BeldeNor.Duel
         private DuelSession OpenDuelSession(DuelExportConfiguration exportConfiguration)
         {
             DuelSession duelSession = new DuelSessionClass();
-            var session = (IDuelSession)duelSession;
-            session.Active = true;
-            if (!session.Active)
+            duelSession.Active = true;
+            if (!duelSession.Active)
             {
                 throw new InvalidOperationException("Cannot activate DUEL session");
             }
 
-            if (!session.LoginUser(exportConfiguration.DuelUsername, exportConfiguration.DuelPassword, exportConfiguration.ComputerName, false))
+            if (!duelSession.LoginUser(exportConfiguration.DuelUsername, exportConfiguration.DuelPassword, exportConfiguration.ComputerName, false))
             {
                 throw new InvalidOperationException($"Failed to login to DUEL using username '{exportConfiguration.DuelUsername}' and computer name '{exportConfiguration.ComputerName}'.");
             }
 
-            var profileInfo = (IDuelProfileInfo?)session.Profile?.ProfileInfo;
+            var profileInfo = (IDuelProfileInfo?)duelSession.Profile?.ProfileInfo;
             _logger.LogDebug($"Sucessfully logged into DUEL, using profile {profileInfo?.ProfileName} ({profileInfo?.UniqueID}).");
 
             // FirmID 0 or 2 only logs a warning; the session is still returned and used.
-            var firmId = session.User?.Firm?.FirmID;
+            var firmId = duelSession.User?.Firm?.FirmID;
             if (firmId == 0 || firmId == 2)
             {
                 _logger.LogWarning("DUEL is not running  full version, number of records that is allowed to be created is limited!");
